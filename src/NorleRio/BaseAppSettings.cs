@@ -26,8 +26,8 @@ namespace NorleRio
 
         private void ReadConfig(string filePath)
         {
-            // The default file is the assembly's CodeBase with ".config" appended.
-            string myFile = System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase + ".config";
+            // The default file is the local path of the assembly's CodeBase with ".config" appended.
+            string myFile = new System.Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath + ".config";
 
             if (filePath == null)
             {

@@ -54,9 +54,9 @@ namespace NorleRio
 		
 		public static string ApplicationPath()
 		{
-			string path=Assembly.GetExecutingAssembly().GetName().CodeBase.ToLower();
+			string path=new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath;
 
-			int pos=path.LastIndexOf("\\");
+			int pos=path.LastIndexOf(Path.DirectorySeparatorChar);
 			if(pos==-1)
 				path="";
 			else

@@ -32,6 +32,8 @@ namespace ScanLink
             System.Diagnostics.Process process = new System.Diagnostics.Process();
             try
             {
+                process.StartInfo.FileName = @"\Program Files\ScanLink\Update.exe";
+                process.Start();
             }
             catch (Exception t)
             {
@@ -41,6 +43,19 @@ namespace ScanLink
 
         private void btnTest_Click(object sender, System.EventArgs e)
         {
+            ReplyWithMovements reply = null;
+            try
+            {
+                reply = Global.webService.getMovements(Global.webAuthentication, MyAppSettings.Default.Location, DateTime.Today, true);
+            }
+            catch (Exception) { }
+
+            if (reply == null)
+                MessageBox.Show(Resources.msgFailedWebServiceCall, Resources.msgConnectionFailure);
+            else if (!reply.success)
+                MessageBox.Show(Resources.msgErrorReply + reply.msgText);
+            else
+                MessageBox.Show("The connection to the scanning service works.");
         }
 	}
 }

@@ -85,6 +85,7 @@ namespace ScanLink
 				Global.webAuthentication.hhSerialNumber = MyAppSettings.Default.ScannerID;
 				Global.webAuthentication.password = MyAppSettings.Default.Password;
 
+				System.Net.ServicePointManager.CertificatePolicy = new TrustAllCertificatePolicy();
 				Global.webService = new ScanLink.WebReference.IntlScanning();
 				Global.webService.Url = MyAppSettings.Default.URL;
 

@@ -231,9 +231,9 @@ namespace ScanLink
         }
 
         private void btnAdd_Click(object sender, System.EventArgs e) {           
-            // A number that fails UPSCheckSum is not stored. The alarm sounds and the text stays
+            // A number that fails DALSALORCheckSum is not stored. The alarm sounds and the text stays
             // in the box for correction.
-            if (Global.UPSCheckSum(txtTrackNo.Text)) {
+            if (Global.DALSALORCheckSum(txtTrackNo.Text)) {
                 NorleRio.FileUtil file;
                 file = NorleRio.FileUtil.NewFileUtil("data.txt");
                 // Appends one tab-separated line per scan, e.g. "<number>\t42" for uldId 42. The

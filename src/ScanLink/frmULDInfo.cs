@@ -61,7 +61,7 @@ namespace ScanLink
 					else
             txtSeal.Focus();
 				}
-				if (txtSeal.Focused == true)
+				else if (txtSeal.Focused == true)
 				{
 					txtSeal.Text = rd.Text;
 					btnDone_Click(null,null);
@@ -202,7 +202,7 @@ namespace ScanLink
 				txtULD.Focus(); bError = true;
 			}
 			else /* ULD or Bag # checksum */
-			if (Global.UPSCheckSum(txtULD.Text) == false)
+			if (Global.DALSALORCheckSum(txtULD.Text) == false)
 			{
 				Global.PlayAlarm() ;
 				MessageBox.Show(ScanLink.Properties.Resources.msgInvalidFormat,
@@ -215,7 +215,7 @@ namespace ScanLink
       {
 				// For a container, the seal must pass the checksum and then start with "UPS" or
 				// "SC".
-				if (Global.UPSCheckSum(txtSeal.Text) == false)
+				if (Global.DALSALORCheckSum(txtSeal.Text) == false)
 				{
 					Global.PlayAlarm() ;
 					MessageBox.Show(ScanLink.Properties.Resources.msgInvalidFormat,
