@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ScanLink.WebReference;
+using Xunit;
+
+namespace ScanLink.Tests
+{
+	/// <summary>
+	/// Global set up as frmMain_Load sets it, against the scanning service replacement on a free
+	/// loopback port; the barcode reader's standard input is fed by <see cref="Ui.Scan"/>.
+	/// </summary>
+	public class ProgramFixture : IDisposable
+	{
+		public ProgramFixture()
+		{
+			Console.SetIn(new ScanInput());
+			Directory.CreateDirectory(@"\Program Files\ScanLink");
+			Global.webAuthentication = new AuthenticationToken();
+			Global.webAuthentication.locationId = MyAppSettings.Default.Location;
+			Global.webAuthentication.hhSerialNumber = MyAppSettings.Default.ScannerID;
+			Global.webAuthentication.password = MyAppSettings.Default.Password;
+			Global.webService = new IntlScanning();
+			Ui.NewServer();
+			Global.SendUld = new sendUld();
+		}
+
+		public void Dispose()
+		{
+			Global.SendUld.ShutDown();
+			Ui.Server.Stop();
+		}
+	}
+
+	[CollectionDefinition("Program")]
+	public class ProgramCollection : ICollectionFixture<ProgramFixture> { }
+
+	class ScanInput : TextReader
+	{
+		public static readonly BlockingCollection<string> Lines = new BlockingCollection<string>();
+
+		public override string ReadLine()
+		{
+			return Lines.Take();
+		}
+	}
+
+	static class Ui
+	{
+		public static ScanServer.Server Server;
+
+		/// <summary>A fresh replacement (movements 1-3 at location 0) that Global.webService calls.</summary>
+		public static void NewServer()
+		{
+			if (Server != null)
+				Server.Stop();
+			Server = new ScanServer.Server(FreePort(), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "movements.txt"));
+			Server.Start();
+			Global.webService.Url = Server.Url;
+		}
+
+		public static int FreePort()
+		{
+			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			return port;
+		}
+
+		/// <summary>Creates a form on this thread as the program does and shows it.</summary>
+		public static T Open<T>(Action<T> set = null) where T : Form, new()
+		{
+			if (!(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
+				SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			T form = new T();
+			set?.Invoke(form);
+			form.Show();
+			Application.DoEvents();
+			return form;
+		}
+
+		public static T Get<T>(object owner, string field)
+		{
+			return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+		}
+
+		/// <summary>Runs a handler as the user's click would.</summary>
+		public static void Click(object owner, string handler)
+		{
+			owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+				.Invoke(owner, new object[] { null, EventArgs.Empty });
+		}
+
+		/// <summary>One trigger pull of the barcode reader.</summary>
+		public static void Scan(string barcode)
+		{
+			ScanInput.Lines.Add(barcode);
+		}
+
+		/// <summary>Pumps this thread's messages until the condition holds (or fails after 10 s).</summary>
+		public static void WaitFor(Func<bool> condition)
+		{
+			DateTime end = DateTime.Now.AddSeconds(10);
+			while (!condition())
+			{
+				Assert.True(DateTime.Now < end, "timed out");
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+		}
+
+		/// <summary>
+		/// Runs the action and answers each modal dialog that it opens: a message box with
+		/// `answer`, any other form through `other` (which returns the result to close it with, or
+		/// None to leave it open). Returns the message boxes' texts.
+		/// </summary>
+		public static List<string> Answering(Action action, DialogResult answer = DialogResult.OK, Func<Form, DialogResult> other = null)
+		{
+			List<string> texts = new List<string>();
+			HashSet<Form> seen = new HashSet<Form>();
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+			timer.Tick += delegate {
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && seen.Add(f)).ToList())
+				{
+					FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+					if (text != null)
+					{
+						texts.Add((string)text.GetValue(form));
+						form.DialogResult = answer;
+					}
+					else if (other != null)
+					{
+						DialogResult result = other(form);
+						if (result != DialogResult.None)
+							form.DialogResult = result;
+					}
+				}
+			};
+			timer.Start();
+			try
+			{
+				action();
+			}
+			finally
+			{
+				timer.Dispose();
+				// The program leaves its dialogs to the finalizer, which Mono's Form does not survive
+				// once their owner is gone.
+				foreach (Form form in seen)
+					form.Dispose();
+			}
+			return texts;
+		}
+
+		/// <summary>Waits until data.txt is empty and the background sender has found it so.</summary>
+		public static void WaitAllSent()
+		{
+			WaitFor(() => {
+				using (NorleRio.FileUtil data = NorleRio.FileUtil.NewFileUtil("data.txt"))
+					if (data.NextString(out string line, out int offset))
+						return false;
+				return Global.SendUld.AllSent;
+			});
+		}
+
+		public static MovementSummary Movement(long id)
+		{
+			return Global.webService.getMovements(Global.webAuthentication, 0, DateTime.Today, true).movements.Single(m => m.movementId == id);
+		}
+
+		/// <summary>Opens a ULD on the replacement and returns it as the Active ULDs list holds it.</summary>
+		public static UldSummary OpenUld(string uldNumber, string seal = "SC1234567895", long movementId = 1)
+		{
+			Assert.True(Global.webService.openUld(Global.webAuthentication, seal, uldNumber, movementId).success);
+			return OpenUlds().Single(u => u.uldNumber == uldNumber);
+		}
+
+		public static UldSummary[] OpenUlds()
+		{
+			return Global.webService.getOpenUlds(Global.webAuthentication, 0, DateTime.Today, true).ulds;
+		}
+
+		public static ReplyWithCounts Counts(UldSummary uld)
+		{
+			return Global.webService.getCountsForUld(Global.webAuthentication, uld.uldId);
+		}
+	}
+}
