@@ -99,8 +99,7 @@ namespace ScanLink.Tests
 		public void Scan_packages_queues_checked_numbers_and_the_sender_adds_them_to_the_ULD()
 		{
 			UldSummary uld = Ui.OpenUld("AKE12345676");
-			Ui.WaitAllSent();
-			frmScanULD form = Ui.Open<frmScanULD>(f => f.uld = uld);
+			frmScanULD form = Ui.ScanScreen(uld);
 			TextBox entry = Ui.Get<TextBox>(form, "txtTrackNo");
 			ListBox recent = Ui.Get<ListBox>(form, "lstScans");
 
@@ -211,8 +210,7 @@ namespace ScanLink.Tests
 		public void Close_a_ULD_refuses_0_percent_then_closes_it_at_100_and_the_scan_screen_closes()
 		{
 			UldSummary uld = Ui.OpenUld("AKE12345676");
-			Ui.WaitAllSent();
-			frmScanULD scan = Ui.Open<frmScanULD>(f => f.uld = uld);
+			frmScanULD scan = Ui.ScanScreen(uld);
 			string counts = null;
 
 			List<string> texts = Ui.Answering(() => Ui.Click(scan, "btnClose_Click"), DialogResult.Yes, form => {
@@ -262,8 +260,7 @@ namespace ScanLink.Tests
 		public void Keypad_keys_edit_the_entry_and_OK_puts_it_into_the_field_and_submits_it()
 		{
 			UldSummary uld = Ui.OpenUld("AKE12345676");
-			Ui.WaitAllSent();
-			frmScanULD form = Ui.Open<frmScanULD>(f => f.uld = uld);
+			frmScanULD form = Ui.ScanScreen(uld);
 			TextBox entry = Ui.Get<TextBox>(form, "txtTrackNo");
 			entry.Text = "PKG";
 			string typed = null;
@@ -324,12 +321,19 @@ namespace ScanLink.Tests
 			Assert.Equal(new[] { "AKE12345676 SC1234567895", "B1234567895 B1234567895" },
 				Ui.OpenUlds().Select(u => u.uldNumber + " " + u.sealNumber));
 
-			Ui.WaitAllSent();
-			frmScanULD scan = Ui.Open<frmScanULD>(f => f.uld = Ui.OpenUlds()[0]);
+			UldSummary container = Ui.OpenUlds()[0];
+			frmScanULD scan = Ui.ScanScreen(container);
 			Ui.Scan("1Z999AA10123456784");
 			Ui.WaitFor(() => Ui.Get<ListBox>(scan, "lstScans").Items.Count == 1);
 			Ui.WaitAllSent();
 			scan.Close();
+			Assert.Equal(1, Ui.Counts(container).packageCount);
+
+			frmRemove remove = Ui.Open<frmRemove>(f => f.uld = container);
+			Ui.Scan("1z999aa10123456784");
+			Ui.WaitFor(() => Ui.Get<ListBox>(remove, "lstScans").Items.Count == 1);
+			remove.Close();
+			Assert.Equal(0, Ui.Counts(container).packageCount);
 		}
 
 		[Fact]

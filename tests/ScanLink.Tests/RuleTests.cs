@@ -51,8 +51,7 @@ namespace ScanLink.Tests
 		public void A_failed_call_keeps_the_lines_and_says_Error_sending()
 		{
 			UldSummary uld = Ui.OpenUld("AKE12345676");
-			Ui.WaitAllSent();
-			frmScanULD form = Ui.Open<frmScanULD>(f => f.uld = uld);
+			frmScanULD form = Ui.ScanScreen(uld);
 			StatusBar status = Ui.Get<StatusBar>(form, "statusBar");
 			string url = Global.webService.Url;
 			Global.webService.Url = "http://127.0.0.1:" + Ui.FreePort() + "/scanning/scanner";

@@ -160,6 +160,13 @@ namespace ScanLink.Tests
 			return texts;
 		}
 
+		/// <summary>The scan screen of a ULD, opened once nothing is left to send.</summary>
+		public static frmScanULD ScanScreen(UldSummary uld)
+		{
+			WaitAllSent();
+			return Open<frmScanULD>(f => f.uld = uld);
+		}
+
 		/// <summary>Waits until data.txt is empty and the background sender has found it so.</summary>
 		public static void WaitAllSent()
 		{
