@@ -301,14 +301,16 @@ namespace ScanLink.Tests
 			MovementSummary movement = Ui.Movement(1);
 			frmULDInfo info = Ui.Open<frmULDInfo>(f => f.moveSum = movement);
 			TextBox uld = Ui.Get<TextBox>(info, "txtULD"), seal = Ui.Get<TextBox>(info, "txtSeal");
-			uld.Focus();
-			Ui.WaitFor(() => uld.Focused);
-			Ui.Scan("AKE12345676");
-			Ui.WaitFor(() => seal.Focused);
-			Assert.Equal("AKE12345676", uld.Text);
-			Assert.Equal("", seal.Text);
-			Ui.Scan("SC1234567895");
-			Ui.WaitFor(() => info.DialogResult == DialogResult.OK);
+			Assert.Empty(Ui.Answering(() => {
+				uld.Focus();
+				Ui.WaitFor(() => uld.Focused);
+				Ui.Scan("AKE12345676");
+				Ui.WaitFor(() => seal.Focused);
+				Assert.Equal("AKE12345676", uld.Text);
+				Assert.Equal("", seal.Text);
+				Ui.Scan("SC1234567895");
+				Ui.WaitFor(() => info.DialogResult == DialogResult.OK);
+			}));
 			info.Close();
 
 			info = Ui.Open<frmULDInfo>(f => f.moveSum = movement);
