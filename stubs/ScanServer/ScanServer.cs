@@ -129,7 +129,6 @@ namespace ScanServer
 			Console.WriteLine(log);
 
 			byte[] body = Encoding.UTF8.GetBytes(xml.ToString());
-			context.Response.StatusCode = log.StartsWith("fault") ? 500 : 200;
 			context.Response.ContentType = "text/xml; charset=utf-8";
 			context.Response.ContentLength64 = body.Length;
 			context.Response.OutputStream.Write(body, 0, body.Length);
@@ -211,10 +210,7 @@ namespace ScanServer
 						: OpenUld(number) != null ? "ULD " + number + " is already open"
 						: null;
 					if (refusal == null)
-					{
-						Uld u = new Uld { Id = nextUldId++, Number = number, Seal = seal, Movement = m };
-						ulds.Add(u);
-					}
+						ulds.Add(new Uld { Id = nextUldId++, Number = number, Seal = seal, Movement = m });
 					Begin(w, op);
 					result = Message(w, refusal == null, refusal ?? "ULD " + number + " opened on " + m.Number);
 					End(w);
@@ -298,11 +294,7 @@ namespace ScanServer
 					break;
 				}
 				default:
-					w.WriteStartElement("soap", "Fault", Soap);
-					w.WriteElementString("faultcode", "soap:Client");
-					w.WriteElementString("faultstring", "Unknown operation " + op);
-					w.WriteEndElement();
-					return "fault: unknown operation " + op;
+					throw new NotSupportedException("unknown operation " + op);
 			}
 			return op + "(" + args + ") -> " + result;
 		}

@@ -240,15 +240,13 @@ namespace ScanLink.Tests
 			ListView list = Ui.Get<ListView>(form, "listView");
 			list.Items[0].Selected = true;
 
-			string url = Global.webService.Url;
-			Global.webService.Url = "http://127.0.0.1:" + Ui.FreePort() + "/scanning/scanner";
-			using (NorleRio.FileUtil data = NorleRio.FileUtil.NewFileUtil("data.txt"))
-				data.Add("PKG000000010\t999");
-			Ui.WaitFor(() => !Global.SendUld.AllSent);
-			Assert.Equal(new[] { Resources.msgBufferError }, Ui.Answering(() => Ui.Click(form, "listView_ItemActivate")));
-			Assert.Equal(3, list.Items.Count);
-
-			Global.webService.Url = url;
+			Ui.ServiceDown(() => {
+				using (FileUtil data = FileUtil.NewFileUtil("data.txt"))
+					data.Add("PKG000000010\t999");
+				Ui.WaitFor(() => !Global.SendUld.AllSent);
+				Assert.Equal(new[] { Resources.msgBufferError }, Ui.Answering(() => Ui.Click(form, "listView_ItemActivate")));
+				Assert.Equal(3, list.Items.Count);
+			});
 			Ui.WaitAllSent();
 			List<string> texts = Ui.Answering(() => Ui.Click(form, "listView_ItemActivate"), DialogResult.Yes);
 			Assert.Equal(new[] { Resources.msgEndMovement + " 'AC0870'?" }, texts);
@@ -355,16 +353,8 @@ namespace ScanLink.Tests
 			frmAbout form = Ui.Open<frmAbout>();
 			Assert.Equal(new[] { "The connection to the scanning service works." }, Ui.Answering(() => Ui.Click(form, "btnTest_Click")));
 
-			string url = Global.webService.Url;
-			Global.webService.Url = "http://127.0.0.1:" + Ui.FreePort() + "/scanning/scanner";
-			try
-			{
-				Assert.Equal(new[] { Resources.msgFailedWebServiceCall }, Ui.Answering(() => Ui.Click(form, "btnTest_Click")));
-			}
-			finally
-			{
-				Global.webService.Url = url;
-			}
+			Ui.ServiceDown(() =>
+				Assert.Equal(new[] { Resources.msgFailedWebServiceCall }, Ui.Answering(() => Ui.Click(form, "btnTest_Click"))));
 			form.Close();
 		}
 	}

@@ -53,10 +53,7 @@ namespace ScanLink.Tests
 			UldSummary uld = Ui.OpenUld("AKE12345676");
 			frmScanULD form = Ui.ScanScreen(uld);
 			StatusBar status = Ui.Get<StatusBar>(form, "statusBar");
-			string url = Global.webService.Url;
-			Global.webService.Url = "http://127.0.0.1:" + Ui.FreePort() + "/scanning/scanner";
-			try
-			{
+			Ui.ServiceDown(() => {
 				Ui.Get<TextBox>(form, "txtTrackNo").Text = "PKG000000010";
 				Ui.Click(form, "btnAdd_Click");
 				Ui.WaitFor(() => status.Text == "Error sending");
@@ -66,11 +63,7 @@ namespace ScanLink.Tests
 					Assert.True(data.NextString(out string line, out int offset));
 					Assert.Equal("PKG000000010\t" + uld.uldId, line);
 				}
-			}
-			finally
-			{
-				Global.webService.Url = url;
-			}
+			});
 			Ui.WaitFor(() => status.Text == "Success" && Global.SendUld.AllSent);
 			Assert.Equal(1, Ui.Counts(uld).packageCount);
 			form.Close();

@@ -75,6 +75,21 @@ namespace ScanLink.Tests
 			return port;
 		}
 
+		/// <summary>Runs the action with Global.webService pointed at a closed loopback port.</summary>
+		public static void ServiceDown(Action action)
+		{
+			string url = Global.webService.Url;
+			Global.webService.Url = "http://127.0.0.1:" + FreePort() + "/scanning/scanner";
+			try
+			{
+				action();
+			}
+			finally
+			{
+				Global.webService.Url = url;
+			}
+		}
+
 		/// <summary>Creates a form on this thread as the program does and shows it.</summary>
 		public static T Open<T>(Action<T> set = null) where T : Form, new()
 		{
