@@ -76,6 +76,7 @@ namespace ScanLink
                 if (callback != null)
                     callback(keypad.txtEntry.Text);
 			}
+			keypad.Dispose();
 
             control.Focus();
         }

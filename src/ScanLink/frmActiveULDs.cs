@@ -207,6 +207,7 @@ namespace ScanLink
 		{
 			frmMovements frmMovements = new frmMovements();
 			frmMovements.ShowDialog();
+			frmMovements.Dispose();
 			frmMovements = null;
 			// The list is reloaded so ULDs opened from frmMovements appear.
 			RefreshList();
@@ -219,6 +220,7 @@ namespace ScanLink
 				frmScanULD frmScanULD = new frmScanULD();
 				frmScanULD.uld = (ScanLink.WebReference.UldSummary) selItem.Tag;
 				frmScanULD.ShowDialog();
+				frmScanULD.Dispose();
 				frmScanULD = null;
 				// The list is reloaded because the ULD may have been closed on the scan screen.
 				RefreshList();

@@ -70,6 +70,7 @@ namespace ScanLink
 
 			ScanLink.frmSplash splash = new ScanLink.frmSplash();
 			DialogResult dr = splash.ShowDialog();
+			splash.Dispose();
 			splash = null;
 
 			if ( dr == DialogResult.Cancel )
@@ -101,6 +102,7 @@ namespace ScanLink
 			// end-of-movement mode.
 			frm.EndOfMovement = true;
             frm.ShowDialog( );
+            frm.Dispose();
 			frm = null;
         }
     }

@@ -119,6 +119,7 @@ namespace ScanLink
                     frmULDInfo frm = new frmULDInfo();
                     frm.moveSum = (MovementSummary)listView.Items[listView.SelectedIndices[0]].Tag;
                     frm.ShowDialog();
+                    frm.Dispose();
                     frm = null;
 
                     // In scan mode this form closes with OK after frmULDInfo returns, going back

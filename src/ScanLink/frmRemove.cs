@@ -251,6 +251,7 @@ namespace ScanLink {
 			frmULDCount f = new frmULDCount();
 			f.uld = uld;
 			f.ShowDialog();
+			f.Dispose();
 			f = null;
 		}
 	}

@@ -281,6 +281,7 @@ namespace ScanLink
 			frmULDCount frmULDCount = new frmULDCount();
 			frmULDCount.uld = uld;
 			frmULDCount.ShowDialog();
+			frmULDCount.Dispose();
 			frmULDCount = null;
 		}
 
@@ -292,6 +293,7 @@ namespace ScanLink
 			frmRemove frmRemove = new frmRemove();
 			frmRemove.uld = uld;
 			frmRemove.ShowDialog();
+			frmRemove.Dispose();
 			bc.InitReader(new EventHandler(BarcodeRead));
 		}
 
@@ -304,6 +306,7 @@ namespace ScanLink
 				frmCloseULD frmCloseULD = new frmCloseULD();
 				frmCloseULD.uld = uld;
 				DialogResult sealStatus = frmCloseULD.ShowDialog();
+				frmCloseULD.Dispose();
 				bc.InitReader(new EventHandler(BarcodeRead));
 				// This form closes only when the ULD was sealed (OK). Any other result keeps
 				// scanning on this ULD.

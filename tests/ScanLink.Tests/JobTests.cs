@@ -278,6 +278,41 @@ namespace ScanLink.Tests
 			form.Close();
 		}
 
+		[Fact]
+		public void Each_dialog_that_a_screen_opens_is_disposed_once_it_returns()
+		{
+			List<string> shown = new List<string>();
+			Func<Form, DialogResult> answer = form => {
+				shown.Add(form.GetType().Name);
+				if (form is frmScanULD scan)
+					scan.BeginInvoke(new Action(() => {
+						Ui.Click(scan, "btnULDCount_Click");
+						Ui.Click(scan, "btnRemovePkg_Click");
+						scan.Close();
+					}));
+				else if (form is frmRemove remove)
+					remove.BeginInvoke(new Action(() => {
+						Ui.Click(remove, "btnULDCount_Click_1");
+						remove.Close();
+					}));
+				else
+					return DialogResult.Cancel;
+				return DialogResult.None;
+			};
+
+			Ui.OpenUld("AKE12345676");
+			Ui.WaitAllSent();
+			frmActiveULDs active = Ui.Open<frmActiveULDs>();
+			Ui.Get<ListView>(active, "listView").Items[0].Selected = true;
+			Ui.Answering(() => Ui.Click(active, "listView_ItemActivate"), other: answer);
+			active.Close();
+			WithMain(DialogResult.OK, (main, dialogs) => {
+				Global.webService.Url = Ui.Server.Url;
+				Ui.Answering(() => Ui.Click(main, "btnEndOfMovement_Click"), other: answer);
+			});
+			Assert.Equal(new[] { "frmScanULD", "frmULDCount", "frmRemove", "frmULDCount", "frmMovements" }, shown);
+		}
+
 		/// <summary>A tap on the key as the pen gives it: down, up, click.</summary>
 		internal static void Press(SIPControl sip, string key)
 		{

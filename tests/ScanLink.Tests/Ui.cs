@@ -135,12 +135,14 @@ namespace ScanLink.Tests
 		/// <summary>
 		/// Runs the action and answers each modal dialog that it opens: a message box with
 		/// `answer`, any other form through `other` (which returns the result to close it with, or
-		/// None to leave it open). Returns the message boxes' texts.
+		/// None to leave it open). Returns the message boxes' texts. Fails when the program has not
+		/// disposed a form that it showed modally once the action returns.
 		/// </summary>
 		public static List<string> Answering(Action action, DialogResult answer = DialogResult.OK, Func<Form, DialogResult> other = null)
 		{
 			List<string> texts = new List<string>();
 			HashSet<Form> seen = new HashSet<Form>();
+			List<Form> boxes = new List<Form>();
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
 			timer.Tick += delegate {
 				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && seen.Add(f)).ToList())
@@ -149,6 +151,7 @@ namespace ScanLink.Tests
 					if (text != null)
 					{
 						texts.Add((string)text.GetValue(form));
+						boxes.Add(form);
 						form.DialogResult = answer;
 					}
 					else if (other != null)
@@ -167,11 +170,15 @@ namespace ScanLink.Tests
 			finally
 			{
 				timer.Dispose();
-				// The program leaves its dialogs to the finalizer, which Mono's Form does not survive
-				// once their owner is gone.
-				foreach (Form form in seen)
-					form.Dispose();
+				// Message boxes are Mono's own forms, so they are disposed here.
+				foreach (Form box in boxes)
+					box.Dispose();
 			}
+			// A form left to the finalizer can end the process under Mono; it is disposed here so
+			// that only this test fails.
+			List<Form> left = seen.Except(boxes).Where(f => !f.IsDisposed).ToList();
+			left.ForEach(f => f.Dispose());
+			Assert.Empty(left.Select(f => f.GetType().Name));
 			return texts;
 		}
 
