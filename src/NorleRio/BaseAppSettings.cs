@@ -94,14 +94,14 @@ namespace NorleRio
         public void Save()
         {
             // CreateText replaces the whole file. Entries come out in Hashtable order, not the
-            // order they were read or added.
+            // order they were read or added, with XML's special characters escaped.
             using (StreamWriter fConfigStram = File.CreateText(_filePath))
             {
                 fConfigStram.WriteLine("<configuration>");
                 fConfigStram.WriteLine("\t<appSettings>");
                 foreach (DictionaryEntry k in _list)
                 {
-                    fConfigStram.WriteLine("{0}\t<add key=\"{1}\" value=\"{2}\" />", "\t", k.Key.ToString(), k.Value);
+                    fConfigStram.WriteLine("{0}\t<add key=\"{1}\" value=\"{2}\" />", "\t", System.Security.SecurityElement.Escape(k.Key.ToString()), System.Security.SecurityElement.Escape(System.Convert.ToString(k.Value)));
                 }
                 fConfigStram.WriteLine("\t</appSettings>");
                 fConfigStram.WriteLine("</configuration>");

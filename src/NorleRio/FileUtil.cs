@@ -40,8 +40,9 @@ namespace NorleRio
 					else
 						file=new FileUtil(FileName, FileMode.Create);
 				}
-				catch
+				catch(IOException e) when ((e.HResult & 0xFFFF) == 32)
 				{
+					// Only a sharing violation (the file is open elsewhere) is waited out.
 					okToOpen=false;
 					Thread.Sleep(10);
 				}
@@ -147,7 +148,8 @@ namespace NorleRio
 				}
 			}
 	
-			if(okToOpen)
+			// Reading that stopped before the end of the file (an I/O error) leaves it as it is.
+			if(okToOpen && Seek(0, SeekOrigin.Current) >= Length)
 			{		
 				SetLength(0);
 			    done=true;
@@ -173,6 +175,10 @@ namespace NorleRio
 				if(!delFlag)
 					array.Add(record);
 			
+			// Reading that stopped before the end of the file (an I/O error) leaves it as it is.
+			if(Seek(0, SeekOrigin.Current) < Length)
+				return false;
+
 			Seek(0, SeekOrigin.Begin);
 
 			for(int i=0;i<array.Count;i++)

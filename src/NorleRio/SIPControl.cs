@@ -156,6 +156,10 @@ namespace NorleRio
 			// area.
 			if (this.Width > 0 && this.Height > 0)
 			{
+				if (this.gxOff != null)
+					this.gxOff.Dispose();
+				if (this.bmpOff != null)
+					this.bmpOff.Dispose();
 				this.bmpOff = new Bitmap (this.Width, this.Height);
 				this.gxOff = Graphics.FromImage(this.bmpOff);
 			}

@@ -33,6 +33,11 @@ namespace ScanLink.Tests
 			MyAppSettings reread = new MyAppSettings(dir);
 			Assert.Equal("http://127.0.0.1:10/y", reread.URL);
 			Assert.Equal(7, reread.Location);
+
+			// A value with XML's special characters is written so that it reads back the same.
+			reread.URL = "http://127.0.0.1:10/y?a=<1>&b=\"2\"";
+			reread.Save();
+			Assert.Equal("http://127.0.0.1:10/y?a=<1>&b=\"2\"", new MyAppSettings(dir).URL);
 		}
 
 		[Fact]
