@@ -166,6 +166,7 @@ namespace ScanLink
             } else if(wmovements.success == false) {
 				MessageBox.Show(ScanLink.Properties.Resources.msgErrorReply + wmovements.msgText);
 				this.Close();
+				return;
 			}
 
 		    //Get Active ULDs
@@ -187,6 +188,7 @@ namespace ScanLink
 			} else if(words.success == false) {
 			    MessageBox.Show(ScanLink.Properties.Resources.msgErrorReply + words.msgText);
 				this.Close();
+				return;
 			}
 
 			listView.Items.Clear();

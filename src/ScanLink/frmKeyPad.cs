@@ -213,9 +213,12 @@ namespace ScanLink
 
                     if (i > 0)
                     {
-                        txtEntry.Text = txtEntry.Text.Remove(txtEntry.SelectionStart - 1, txtEntry.SelectionLength + 1);
+                        // A selection is removed alone; without one, the character before the caret.
+                        int n = txtEntry.SelectionLength;
+                        txtEntry.Text = txtEntry.Text.Remove(n > 0 ? i : i - 1, n > 0 ? n : 1);
 
-                        i--;
+                        if (n == 0)
+                            i--;
                         if (i < txtEntry.Text.Length)
                             txtEntry.Select(i, 0);
                         else

@@ -43,6 +43,12 @@ namespace ScanLink
                 this.Close();
                 return;
             }
+            else if (!reply.success)
+            {
+                MessageBox.Show(Resources.msgErrorReply + reply.msgText);
+                this.Close();
+                return;
+            }
 
             // Clearing first keeps EndMvmt's refresh from duplicating rows.
             listView.Items.Clear();

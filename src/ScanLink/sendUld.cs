@@ -89,10 +89,13 @@ namespace ScanLink {
 				// mark the items read as we step through our replies list
 				int d = 0;
 				NorleRio.FileUtil fu = NorleRio.FileUtil.NewFileUtil("data.txt");
-				// Marks lines as sent by their order in replies, one per batch entry, and does not
-				// check each reply's success.
+				// Marks lines as sent by their order in replies, one per batch entry. A line whose
+				// reply is not a success stays queued for the next poll, and the status says so.
 				foreach (WebReference.Reply r in replies) {
-					fu.Delete(((UldData)list[d]).offset);
+					if (r.success)
+						fu.Delete(((UldData)list[d]).offset);
+					else
+						bFail = true;
 					d++;
 				}
 				// Truncate runs after all deletes so the file shrinks only once per batch.

@@ -93,6 +93,12 @@ namespace ScanLink.Tests
 			ListViewItem row = Ui.Get<ListView>(form, "listView").Items.Cast<ListViewItem>().Single();
 			Assert.Equal(new[] { "AC0888", "AKE12345676", "21:05" }, row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
 			form.Close();
+
+			// A refusal of the open ULDs is shown and the screen closes.
+			Ui.Refusing("getOpenUlds", () => {
+				Assert.Equal(new[] { Resources.msgErrorReply + "refused" }, Ui.Answering(() => form = Ui.Open<frmActiveULDs>()));
+				Assert.False(form.Visible);
+			});
 		}
 
 		[Fact]
@@ -235,6 +241,7 @@ namespace ScanLink.Tests
 		[Fact]
 		public void End_a_movement_is_refused_while_scans_are_unsent_then_closes_it()
 		{
+			UldSummary uld = Ui.OpenUld("AKE12345676", movementId: 2);
 			Ui.WaitAllSent();
 			frmMovements form = Ui.Open<frmMovements>(f => f.EndOfMovement = true);
 			ListView list = Ui.Get<ListView>(form, "listView");
@@ -242,7 +249,7 @@ namespace ScanLink.Tests
 
 			Ui.ServiceDown(() => {
 				using (FileUtil data = FileUtil.NewFileUtil("data.txt"))
-					data.Add("PKG000000010\t999");
+					data.Add("PKG000000010\t" + uld.uldId);
 				Ui.WaitFor(() => !Global.SendUld.AllSent);
 				Assert.Equal(new[] { Resources.msgBufferError }, Ui.Answering(() => Ui.Click(form, "listView_ItemActivate")));
 				Assert.Equal(3, list.Items.Count);
@@ -252,6 +259,12 @@ namespace ScanLink.Tests
 			Assert.Equal(new[] { Resources.msgEndMovement + " 'AC0870'?" }, texts);
 			Assert.Equal(new[] { "AC0888", "AC1901" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
 			form.Close();
+
+			// A refusal of the movements is shown and the screen closes.
+			Ui.Refusing("getMovements", () => {
+				Assert.Equal(new[] { Resources.msgErrorReply + "refused" }, Ui.Answering(() => form = Ui.Open<frmMovements>(f => f.EndOfMovement = true)));
+				Assert.False(form.Visible);
+			});
 		}
 
 		[Fact]

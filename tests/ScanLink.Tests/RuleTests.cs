@@ -48,24 +48,35 @@ namespace ScanLink.Tests
 		}
 
 		[Fact]
-		public void A_failed_call_keeps_the_lines_and_says_Error_sending()
+		public void A_failed_call_or_a_refused_line_keeps_the_line_and_says_Error_sending()
 		{
 			UldSummary uld = Ui.OpenUld("AKE12345676");
 			frmScanULD form = Ui.ScanScreen(uld);
 			StatusBar status = Ui.Get<StatusBar>(form, "statusBar");
-			Ui.ServiceDown(() => {
-				Ui.Get<TextBox>(form, "txtTrackNo").Text = "PKG000000010";
+			int Kept(string number)
+			{
+				Ui.Get<TextBox>(form, "txtTrackNo").Text = number;
 				Ui.Click(form, "btnAdd_Click");
 				Ui.WaitFor(() => status.Text == "Error sending");
 				Assert.False(Global.SendUld.AllSent);
 				using (FileUtil data = FileUtil.NewFileUtil("data.txt"))
 				{
 					Assert.True(data.NextString(out string line, out int offset));
-					Assert.Equal("PKG000000010\t" + uld.uldId, line);
+					Assert.Equal(number + "\t" + uld.uldId, line);
+					return offset;
 				}
-			});
+			}
+
+			Ui.ServiceDown(() => Kept("PKG000000010"));
 			Ui.WaitFor(() => status.Text == "Success" && Global.SendUld.AllSent);
 			Assert.Equal(1, Ui.Counts(uld).packageCount);
+
+			// The service refuses a line once the ULD has been closed on another scanner.
+			Global.webService.closeUld(Global.webAuthentication, uld.uldId, 50);
+			int refused = Kept("PKG000000028");
+			using (FileUtil data = FileUtil.NewFileUtil("data.txt"))
+				data.Delete(refused);
+			Ui.WaitAllSent();
 			form.Close();
 		}
 	}

@@ -6,8 +6,10 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using ScanLink.WebReference;
 using Xunit;
 
@@ -22,6 +24,8 @@ namespace ScanLink.Tests
 		public ProgramFixture()
 		{
 			Console.SetIn(new ScanInput());
+			// The queue beside ScanLink.exe starts empty, whatever an earlier run left in it.
+			File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.txt"));
 			Directory.CreateDirectory(@"\Program Files\ScanLink");
 			Global.webAuthentication = new AuthenticationToken();
 			Global.webAuthentication.locationId = MyAppSettings.Default.Location;
@@ -90,6 +94,47 @@ namespace ScanLink.Tests
 			}
 		}
 
+		/// <summary>
+		/// Runs the action with Global.webService pointed at a loopback service that answers each
+		/// call with success, but the call named `refused` with success false and msgText "refused".
+		/// </summary>
+		public static void Refusing(string refused, Action action)
+		{
+			string url = Global.webService.Url;
+			HttpListener listener = new HttpListener();
+			listener.Prefixes.Add("http://127.0.0.1:" + FreePort() + "/scanning/");
+			listener.Start();
+			new Thread(() => {
+				try
+				{
+					while (true)
+					{
+						HttpListenerContext context = listener.GetContext();
+						XmlDocument request = new XmlDocument();
+						request.Load(context.Request.InputStream);
+						string op = request.GetElementsByTagName("Body", "http://schemas.xmlsoap.org/soap/envelope/")[0].FirstChild.LocalName;
+						byte[] body = Encoding.UTF8.GetBytes("<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" +
+							"<" + op + "Response xmlns=\"http://services.scanning.example/\"><return><msgText xmlns=\"http://services.scanning.example\">refused</msgText>" +
+							"<success xmlns=\"http://services.scanning.example\">" + (op == refused ? "false" : "true") + "</success></return></" + op + "Response></soap:Body></soap:Envelope>");
+						context.Response.ContentType = "text/xml; charset=utf-8";
+						context.Response.OutputStream.Write(body, 0, body.Length);
+						context.Response.Close();
+					}
+				}
+				catch (Exception) { }	// closed
+			}) { IsBackground = true }.Start();
+			Global.webService.Url = listener.Prefixes.Single() + "scanner";
+			try
+			{
+				action();
+			}
+			finally
+			{
+				Global.webService.Url = url;
+				listener.Close();
+			}
+		}
+
 		/// <summary>Creates a form on this thread as the program does and shows it.</summary>
 		public static T Open<T>(Action<T> set = null) where T : Form, new()
 		{
@@ -136,7 +181,8 @@ namespace ScanLink.Tests
 		/// Runs the action and answers each modal dialog that it opens: a message box with
 		/// `answer`, any other form through `other` (which returns the result to close it with, or
 		/// None to leave it open). Returns the message boxes' texts. Fails when the program has not
-		/// disposed a form that it showed modally once the action returns.
+		/// disposed a form that it showed modally once the action returns, or when an exception
+		/// reached the message loop.
 		/// </summary>
 		public static List<string> Answering(Action action, DialogResult answer = DialogResult.OK, Func<Form, DialogResult> other = null)
 		{
@@ -163,12 +209,16 @@ namespace ScanLink.Tests
 				}
 			};
 			timer.Start();
+			List<Exception> thrown = new List<Exception>();
+			ThreadExceptionEventHandler caught = (sender, e) => thrown.Add(e.Exception);
+			Application.ThreadException += caught;
 			try
 			{
 				action();
 			}
 			finally
 			{
+				Application.ThreadException -= caught;
 				timer.Dispose();
 				// Message boxes are Mono's own forms, so they are disposed here.
 				foreach (Form box in boxes)
@@ -179,6 +229,7 @@ namespace ScanLink.Tests
 			List<Form> left = seen.Except(boxes).Where(f => !f.IsDisposed).ToList();
 			left.ForEach(f => f.Dispose());
 			Assert.Empty(left.Select(f => f.GetType().Name));
+			Assert.Empty(thrown);
 			return texts;
 		}
 
