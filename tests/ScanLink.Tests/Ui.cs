@@ -24,8 +24,6 @@ namespace ScanLink.Tests
 		public ProgramFixture()
 		{
 			Console.SetIn(new ScanInput());
-			// The queue beside ScanLink.exe starts empty, whatever an earlier run left in it.
-			File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.txt"));
 			Directory.CreateDirectory(@"\Program Files\ScanLink");
 			Global.webAuthentication = new AuthenticationToken();
 			Global.webAuthentication.locationId = MyAppSettings.Default.Location;
@@ -82,8 +80,14 @@ namespace ScanLink.Tests
 		/// <summary>Runs the action with Global.webService pointed at a closed loopback port.</summary>
 		public static void ServiceDown(Action action)
 		{
+			ServiceAt("http://127.0.0.1:" + FreePort() + "/scanning/scanner", action);
+		}
+
+		/// <summary>Runs the action with Global.webService pointed at the URL.</summary>
+		static void ServiceAt(string serviceUrl, Action action)
+		{
 			string url = Global.webService.Url;
-			Global.webService.Url = "http://127.0.0.1:" + FreePort() + "/scanning/scanner";
+			Global.webService.Url = serviceUrl;
 			try
 			{
 				action();
@@ -100,7 +104,6 @@ namespace ScanLink.Tests
 		/// </summary>
 		public static void Refusing(string refused, Action action)
 		{
-			string url = Global.webService.Url;
 			HttpListener listener = new HttpListener();
 			listener.Prefixes.Add("http://127.0.0.1:" + FreePort() + "/scanning/");
 			listener.Start();
@@ -123,14 +126,12 @@ namespace ScanLink.Tests
 				}
 				catch (Exception) { }	// closed
 			}) { IsBackground = true }.Start();
-			Global.webService.Url = listener.Prefixes.Single() + "scanner";
 			try
 			{
-				action();
+				ServiceAt(listener.Prefixes.Single() + "scanner", action);
 			}
 			finally
 			{
-				Global.webService.Url = url;
 				listener.Close();
 			}
 		}
