@@ -95,17 +95,17 @@ namespace NorleRio
         {
             // CreateText replaces the whole file. Entries come out in Hashtable order, not the
             // order they were read or added, with XML's special characters escaped.
-            using (StreamWriter fConfigStram = File.CreateText(_filePath))
+            using (StreamWriter fConfigStream = File.CreateText(_filePath))
             {
-                fConfigStram.WriteLine("<configuration>");
-                fConfigStram.WriteLine("\t<appSettings>");
+                fConfigStream.WriteLine("<configuration>");
+                fConfigStream.WriteLine("\t<appSettings>");
                 foreach (DictionaryEntry k in _list)
                 {
-                    fConfigStram.WriteLine("{0}\t<add key=\"{1}\" value=\"{2}\" />", "\t", System.Security.SecurityElement.Escape(k.Key.ToString()), System.Security.SecurityElement.Escape(System.Convert.ToString(k.Value)));
+                    fConfigStream.WriteLine("{0}\t<add key=\"{1}\" value=\"{2}\" />", "\t", System.Security.SecurityElement.Escape(k.Key.ToString()), System.Security.SecurityElement.Escape(System.Convert.ToString(k.Value)));
                 }
-                fConfigStram.WriteLine("\t</appSettings>");
-                fConfigStram.WriteLine("</configuration>");
-                fConfigStram.Close();
+                fConfigStream.WriteLine("\t</appSettings>");
+                fConfigStream.WriteLine("</configuration>");
+                fConfigStream.Close();
             }
         }
 

@@ -134,8 +134,8 @@ namespace NorleRio
 		/// </summary>
 		public bool Truncate()
 		{
-		    bool done=false;;   
-			bool okToOpen=true;
+		    bool done=false;   
+			bool allDeleted=true;
 			
 			Seek(0, SeekOrigin.Begin);
 
@@ -143,13 +143,13 @@ namespace NorleRio
 			{
 				if(!delFlag)
 				{
-					okToOpen=false;
+					allDeleted=false;
 					break;
 				}
 			}
 	
 			// Reading that stopped before the end of the file (an I/O error) leaves it as it is.
-			if(okToOpen && Seek(0, SeekOrigin.Current) >= Length)
+			if(allDeleted && Seek(0, SeekOrigin.Current) >= Length)
 			{		
 				SetLength(0);
 			    done=true;

@@ -140,22 +140,22 @@ namespace ScanLink
 
 		private void RefreshList()
 		{
-			ScanLink.WebReference.ReplyWithUlds words = null;
+			ScanLink.WebReference.ReplyWithUlds uldsReply = null;
 
-			ScanLink.WebReference.ReplyWithMovements wmovements = null;
+			ScanLink.WebReference.ReplyWithMovements movementsReply = null;
             // Only the null and success result of this call is checked. Its movements are never
             // read.
             try {
                // DateTime.Today comes from the handheld's clock, so a wrong device date gives
                // another day's list.
-               wmovements = Global.webService.getMovements(Global.webAuthentication, MyAppSettings.Default.Location, System.DateTime.Today, true);
+               movementsReply = Global.webService.getMovements(Global.webAuthentication, MyAppSettings.Default.Location, System.DateTime.Today, true);
             } catch(Exception x) {
 				MessageBox.Show(x.Message);
 			}
                         
 			// After an exception this is still null, so the user sees the exception text and then
 			// the connection warning.
-			if(wmovements == null) {
+			if(movementsReply == null) {
 				MessageBox.Show(ScanLink.Properties.Resources.msgFailedWebServiceCall, 
 					            ScanLink.Properties.Resources.msgConnectionFailure,
 								MessageBoxButtons.OK,
@@ -163,8 +163,8 @@ namespace ScanLink
 								MessageBoxDefaultButton.Button1);
 				this.Close();
 				return;
-            } else if(wmovements.success == false) {
-				MessageBox.Show(ScanLink.Properties.Resources.msgErrorReply + wmovements.msgText);
+            } else if(movementsReply.success == false) {
+				MessageBox.Show(ScanLink.Properties.Resources.msgErrorReply + movementsReply.msgText);
 				this.Close();
 				return;
 			}
@@ -172,12 +172,12 @@ namespace ScanLink
 		    //Get Active ULDs
 
 		    try {
-				words = Global.webService.getOpenUlds(Global.webAuthentication, MyAppSettings.Default.Location, System.DateTime.Today, true);
+				uldsReply = Global.webService.getOpenUlds(Global.webAuthentication, MyAppSettings.Default.Location, System.DateTime.Today, true);
 			} catch(Exception x) {
 				MessageBox.Show(x.Message);
 			}
             
-			if(words == null) {
+			if(uldsReply == null) {
 				MessageBox.Show(ScanLink.Properties.Resources.msgFailedWebServiceCall, 
 					            ScanLink.Properties.Resources.msgConnectionFailure,
 								MessageBoxButtons.OK,
@@ -185,15 +185,15 @@ namespace ScanLink
 								MessageBoxDefaultButton.Button1);
 				this.Close();
 				return;
-			} else if(words.success == false) {
-			    MessageBox.Show(ScanLink.Properties.Resources.msgErrorReply + words.msgText);
+			} else if(uldsReply.success == false) {
+			    MessageBox.Show(ScanLink.Properties.Resources.msgErrorReply + uldsReply.msgText);
 				this.Close();
 				return;
 			}
 
 			listView.Items.Clear();
 			// Each row's Tag keeps its UldSummary, which listView_ItemActivate casts back.
-			foreach(ScanLink.WebReference.UldSummary uld in words.ulds) {
+			foreach(ScanLink.WebReference.UldSummary uld in uldsReply.ulds) {
                 
 			    ListViewItem item = new ListViewItem();
 			    item.Tag = uld;

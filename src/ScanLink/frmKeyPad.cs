@@ -192,7 +192,7 @@ namespace ScanLink
 			}
 			sipImage.Rows.Add(br);
 
-            sipImage.ButtonClick += new NorleRio.ButtonClickEventHandler(sipFull_ButtonClick);
+            sipImage.ButtonClick += new NorleRio.ButtonClickEventHandler(sipImage_ButtonClick);
 			this.Controls.Add(sipImage);
 
 		}
@@ -202,7 +202,7 @@ namespace ScanLink
             this.Text = cap;
         }
 
-        private void sipFull_ButtonClick(object sender, NorleRio.ButtonClickEventArgs e)
+        private void sipImage_ButtonClick(object sender, NorleRio.ButtonClickEventArgs e)
         {
             int i;
             if (e.Button.Text == ("Bksp"))

@@ -35,7 +35,7 @@ namespace ScanLink
 			frm = null;
 		}
 
-		private void button2_Click(object sender, System.EventArgs e)
+		private void btnExit_Click(object sender, System.EventArgs e)
 		{
 			Global.SendUld.ShutDown();
 			Application.Exit();

@@ -130,7 +130,7 @@ namespace ScanLink {
 			this.btnULDCount.Size = new System.Drawing.Size(88, 20);
 			this.btnULDCount.TabIndex = 113;
 			this.btnULDCount.Text = "ULD Count";
-			this.btnULDCount.Click += new System.EventHandler(this.btnULDCount_Click_1);
+			this.btnULDCount.Click += new System.EventHandler(this.btnULDCount_Click);
 			// 
 			// frmRemove
 			// 
@@ -247,7 +247,7 @@ namespace ScanLink {
 			lblULD.Text = uld.uldNumber;
 		}
 
-		private void btnULDCount_Click_1(object sender, System.EventArgs e) {
+		private void btnULDCount_Click(object sender, System.EventArgs e) {
 			frmULDCount f = new frmULDCount();
 			f.uld = uld;
 			f.ShowDialog();

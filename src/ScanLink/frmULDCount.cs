@@ -13,7 +13,7 @@ namespace ScanLink
 	{
 		private System.Windows.Forms.MainMenu mainMenu1;
 		private System.Windows.Forms.Label lblULDCount;
-		private System.Windows.Forms.Label lblUldt;
+		private System.Windows.Forms.Label labULD;
 		private System.Windows.Forms.Button btnExit;
         
 		public System.Windows.Forms.Label lblULD;
@@ -45,7 +45,7 @@ namespace ScanLink
 		{
 			this.mainMenu1 = new System.Windows.Forms.MainMenu();
 			this.lblULDCount = new System.Windows.Forms.Label();
-			this.lblUldt = new System.Windows.Forms.Label();
+			this.labULD = new System.Windows.Forms.Label();
 			this.lblULD = new System.Windows.Forms.Label();
 			this.btnExit = new System.Windows.Forms.Button();
 			this.lblBags = new System.Windows.Forms.Label();
@@ -60,13 +60,13 @@ namespace ScanLink
 			this.lblULDCount.Size = new System.Drawing.Size(120, 20);
 			this.lblULDCount.Text = "ULD Count";
 			// 
-			// lblUldt
+			// labULD
 			// 
-			this.lblUldt.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
-			this.lblUldt.Location = new System.Drawing.Point(8, 44);
-			this.lblUldt.Name = "lblUldt";
-			this.lblUldt.Size = new System.Drawing.Size(48, 20);
-			this.lblUldt.Text = "ULD:";
+			this.labULD.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+			this.labULD.Location = new System.Drawing.Point(8, 44);
+			this.labULD.Name = "labULD";
+			this.labULD.Size = new System.Drawing.Size(48, 20);
+			this.labULD.Text = "ULD:";
 			// 
 			// lblULD
 			// 
@@ -109,7 +109,7 @@ namespace ScanLink
 			this.Controls.Add(this.lblBags);
 			this.Controls.Add(this.btnExit);
 			this.Controls.Add(this.lblULD);
-			this.Controls.Add(this.lblUldt);
+			this.Controls.Add(this.labULD);
 			this.Controls.Add(this.lblULDCount);
 			this.Menu = this.mainMenu1;
 			this.MinimizeBox = false;

@@ -78,7 +78,7 @@ namespace ScanLink.Tests
 		{
 			WithMain(DialogResult.OK, (main, dialogs) => {
 				sendUld started = Global.SendUld;
-				Ui.Click(main, "button2_Click");
+				Ui.Click(main, "btnExit_Click");
 				Assert.False(Ui.Get<Thread>(started, "workerThread").IsAlive);
 				Assert.True(main.IsDisposed);
 			});
@@ -305,7 +305,7 @@ namespace ScanLink.Tests
 					}));
 				else if (form is frmRemove remove)
 					remove.BeginInvoke(new Action(() => {
-						Ui.Click(remove, "btnULDCount_Click_1");
+						Ui.Click(remove, "btnULDCount_Click");
 						remove.Close();
 					}));
 				else
