@@ -24,7 +24,6 @@ namespace NorleRio
 		public SIPControl()
 		{
 			Font = new Font("Tahoma", 10, FontStyle.Bold);
-			Font = this.Font;
 			this.blackPen = new Pen(Color.Black);
 
 			buttonArray = new ArrayList();
@@ -298,7 +297,6 @@ namespace NorleRio
 
 			newData[this.data.Length] = text;
 
-			this.data = null;
 			this.data = newData;
 
 			this.buttons.Clear();
@@ -320,7 +318,7 @@ namespace NorleRio
 					for (int i=0; i<this.data.Length; i++)
 					{				
 						Rectangle rc = new Rectangle(left, top, this.buttonWidth, this.buttonHeight);
-						KeyButton button = new KeyButton(this.data[i].ToString(), rc, i);
+						KeyButton button = new KeyButton(this.data[i], rc, i);
 
 						left += this.buttonWidth + space;
 						this.buttons.Add(button);

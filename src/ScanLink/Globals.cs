@@ -56,11 +56,11 @@ namespace ScanLink {
 		private static Byte CharToNum(char c) {
 			Byte rc;
 			if (c >= 'A' && c <= 'H')
-				rc = (Byte)(c - (Byte)63);
+				rc = (Byte)(c - 63);
 			else if (c >= 'I' && c <= 'R')
-				rc = (Byte)(c - (Byte)73);
+				rc = (Byte)(c - 73);
 			else if (c >= 'S' && c <= 'Z')
-				rc = (Byte)(c - (Byte)83);
+				rc = (Byte)(c - 83);
 			else
 				rc = (Byte)(c & 0x0F);
 			return rc;

@@ -32,8 +32,7 @@ namespace ScanLink {
                 return l;
             }
             set {
-				string sl = value.ToString();
-                ChangeKey("Location", sl);
+                ChangeKey("Location", value.ToString());
             }
 		}        
         public string ScannerID {

@@ -43,7 +43,7 @@ namespace ScanLink
 		private void BarcodeRead(Object sender, EventArgs e)
 		{
 			Symbol.Barcode.ReaderData rd;
-			rd = (Symbol.Barcode.ReaderData) bc.MyReader.GetNextReaderData();
+			rd = bc.MyReader.GetNextReaderData();
 
 			// A read is only re-armed after a successful result.
 			if (rd.Result == Symbol.Results.SUCCESS)
