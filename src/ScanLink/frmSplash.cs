@@ -17,7 +17,7 @@ namespace ScanLink
 		/// </summary>
 		private System.Windows.Forms.Button btnAgree;
 		private System.Windows.Forms.Button btnDisagree;
-		private System.Windows.Forms.Label lblScannerInfo;
+		private System.Windows.Forms.Label lblTerms;
 		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
@@ -40,7 +40,7 @@ namespace ScanLink
 			this.txtVerbage = new System.Windows.Forms.TextBox();
 			this.btnAgree = new System.Windows.Forms.Button();
 			this.btnDisagree = new System.Windows.Forms.Button();
-			this.lblScannerInfo = new System.Windows.Forms.Label();
+			this.lblTerms = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 
 			// txtVerbage
@@ -72,13 +72,13 @@ namespace ScanLink
 			this.btnDisagree.TabIndex = 2;
 			this.btnDisagree.Text = "Disagree";
 			// 
-			// lblScannerInfo
+			// lblTerms
 			// 
-			this.lblScannerInfo.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
-			this.lblScannerInfo.Location = new System.Drawing.Point(12, 12);
-			this.lblScannerInfo.Name = "lblScannerInfo";
-			this.lblScannerInfo.Size = new System.Drawing.Size(212, 44);
-			this.lblScannerInfo.Text = "ParcelCo Scan && Link Terms and Conditions";
+			this.lblTerms.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+			this.lblTerms.Location = new System.Drawing.Point(12, 12);
+			this.lblTerms.Name = "lblTerms";
+			this.lblTerms.Size = new System.Drawing.Size(212, 44);
+			this.lblTerms.Text = "ParcelCo Scan && Link Terms and Conditions";
 			// 
 			// frmSplash
 			// 
@@ -87,7 +87,7 @@ namespace ScanLink
 			this.AutoScroll = true;
 			this.ClientSize = new System.Drawing.Size(240, 294);
 			this.ControlBox = false;
-			this.Controls.Add(this.lblScannerInfo);
+			this.Controls.Add(this.lblTerms);
 			this.Controls.Add(this.btnDisagree);
 			this.Controls.Add(this.btnAgree);
 			this.Controls.Add(this.txtVerbage);
